@@ -24,6 +24,7 @@ namespace GroupManagement
         public MainForm()
         {
             InitializeComponent();
+            this.CheckActivation();
             this.SetKeyDownEvents();
             this.PopulateDefaults();
             this.SetFormTitle();

@@ -1,0 +1,7 @@
+#!/usr/bin/env bash
+# Builds Remote Group Manager for Windows and starts it under Mono.
+set -euo pipefail
+cd "$(dirname "$0")"
+
+dotnet build src/GroupManagement -v q -nologo
+exec mono src/GroupManagement/bin/Debug/net48/GroupManagement.exe

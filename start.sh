@@ -3,5 +3,6 @@
 set -euo pipefail
 cd "$(dirname "$0")"
 
+bash stubs/ldap/start
 dotnet build src/GroupManagement -v q -nologo
 exec mono src/GroupManagement/bin/Debug/net48/GroupManagement.exe

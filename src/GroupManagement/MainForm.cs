@@ -451,7 +451,7 @@ namespace GroupManagement
                 {
                     string computerName = (string)resEnt.GetDirectoryEntry().Name;
 
-                    if (computerName.StartsWith("CN="))
+                    if (computerName.StartsWith("CN=", StringComparison.OrdinalIgnoreCase))
                         computerName = computerName.Remove(0, "CN=".Length);
 
                     computers.Add(computerName);

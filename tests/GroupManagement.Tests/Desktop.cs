@@ -48,6 +48,7 @@ namespace GroupManagement.Tests
                     failure = ex;
                 }
                 desktop.running = false;
+                answering.Join();
             });
             ui.SetApartmentState(ApartmentState.STA);
             ui.Start();
@@ -94,9 +95,8 @@ namespace GroupManagement.Tests
             FieldInfo text = typeof(MessageBox).GetNestedType("MessageBoxForm", BindingFlags.NonPublic)
                 .GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance);
 
-            while (this.running)
+            for (Thread.Sleep(50); this.running; Thread.Sleep(50))
             {
-                Thread.Sleep(50);
                 Form[] open;
                 try
                 {

@@ -10,5 +10,7 @@ dotnet build src/GroupManagement -v q -nologo
 export WINDOWS_HOSTS="$(mktemp -d)"
 cp -r stubs/hosts/. "$WINDOWS_HOSTS"
 export USERDNSDOMAIN=localhost:3890
+# Mono's X input method is not safe with windows made on two threads at once, as Apply's worker does
+export MONO_WINFORMS_XIM_STYLE=disabled
 echo "The sample PCs are in $WINDOWS_HOSTS"
 exec mono src/GroupManagement/bin/Debug/net48/GroupManagement.exe

@@ -34,10 +34,6 @@ namespace GroupManagement
             {
                 this.context.Undo();
                 this.context = null;
-            }
-
-            if (this.token != IntPtr.Zero)
-            {
                 CloseHandle(this.token);
                 this.token = IntPtr.Zero;
             }

@@ -82,6 +82,26 @@ namespace GroupManagement.Tests
         }
 
         [Fact]
+        public void OtherCredentialsApplyAsWithoutAndNeedAPassword()
+        {
+            Desktop desktop = Desktop.Run(d =>
+            {
+                Fill(d, "PC01", "Helpdesk", "Administrators");
+                d.Get<CheckBox>("cbImpersonate").Checked = true;
+                d.Get<TextBox>("tbDomain").Text = "localhost:3890";
+                d.Get<TextBox>("tbUsername").Text = "admin";
+                d.Click("btnApply");
+
+                d.Get<TextBox>("tbPassword").Text = "secret";
+                d.Apply();
+                Assert.Contains("Successfull = 1", d.Log);
+                Assert.Equal(new[] { "Administrator", "Helpdesk" }, this.Read("PC01/groups/Administrators"));
+            });
+
+            Assert.Equal(new[] { "Please complete all required fields.", "Trial Mode is limited to 1 PC selection at a time." }, desktop.Messages);
+        }
+
+        [Fact]
         public void ServersAreExcludedAndOfflinePCsFail()
         {
             Desktop.Run(d =>

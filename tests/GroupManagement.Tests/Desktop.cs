@@ -21,6 +21,12 @@ namespace GroupManagement.Tests
         private volatile bool stepping = false;
         private volatile bool running = true;
 
+        static Desktop()
+        {
+            // Mono's X input method is not safe with windows made on two threads at once, as Apply's worker does
+            Environment.SetEnvironmentVariable("MONO_WINFORMS_XIM_STYLE", "disabled");
+        }
+
         private Desktop(string[] keys)
         {
             this.keys = new Queue<string>(keys);

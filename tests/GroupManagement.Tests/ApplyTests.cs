@@ -13,9 +13,11 @@ namespace GroupManagement.Tests
 
         public ApplyTests()
         {
-            foreach (string file in Directory.GetFiles(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "hosts"), "*", SearchOption.AllDirectories))
+            string sample = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "hosts");
+
+            foreach (string file in Directory.GetFiles(sample, "*", SearchOption.AllDirectories))
             {
-                string copy = this.hosts + file.Substring(file.IndexOf("hosts") + "hosts".Length);
+                string copy = this.hosts + file.Substring(sample.Length);
                 Directory.CreateDirectory(Path.GetDirectoryName(copy));
                 File.Copy(file, copy);
             }

@@ -505,7 +505,7 @@ namespace GroupManagement
             this.Cursor = Cursors.WaitCursor;
             this.DisableButtons();
 
-            if (workerThread != null && workerThread.ThreadState==ThreadState.Running)
+            if (workerThread != null && workerThread.IsAlive)
             {
                 this.WriteLog("Aborting operation.");
                 this.KillWorkerThread();

@@ -3,6 +3,7 @@ namespace GroupManagement.Tests
     using System;
     using System.IO;
     using System.Linq;
+    using System.Threading;
     using System.Windows.Forms;
     using Xunit;
 
@@ -147,7 +148,7 @@ namespace GroupManagement.Tests
         }
 
         [Fact]
-        public void MissingFieldsAreRefusedAndCancelWithNothingRunningSaysSo()
+        public void MissingFieldsAreRefusedAndCancelStopsOnlyAJobStillGoing()
         {
             Desktop desktop = Desktop.Run(d =>
             {
@@ -156,9 +157,23 @@ namespace GroupManagement.Tests
 
                 d.Click("btnCancel");
                 Assert.Contains("No operation running.", d.Log);
+
+                // the worker then waits on this thread, which doesn't pump, to log its start
+                d.Get<TextBox>("tbTargetGroup").Text = "Administrators";
+                d.Click("btnApply");
+                for (DateTime until = DateTime.Now.AddSeconds(30); d.Messages.Count < 2 && DateTime.Now < until; )
+                    Thread.Sleep(10);
+                Thread.Sleep(500);
+
+                d.Click("btnCancel");
+                Assert.Contains("Aborting operation." + Environment.NewLine + "Opreation successfully aborted.", d.Log);
+                for (DateTime until = DateTime.Now.AddSeconds(1); DateTime.Now < until; Thread.Sleep(10))
+                    Application.DoEvents();
+                Assert.DoesNotContain("All operations complete.", d.Log);
+                Assert.Equal(new[] { "Administrator" }, this.Read("PC01/groups/Administrators"));
             });
 
-            Assert.Equal(new[] { "Please complete all required fields." }, desktop.Messages);
+            Assert.Equal(new[] { "Please complete all required fields.", "Trial Mode is limited to 1 PC selection at a time." }, desktop.Messages);
         }
     }
 }

@@ -161,7 +161,7 @@ namespace GroupManagement
 
                         if ((os != string.Empty && !os.ToLower().Contains("server")) || !excludeServers)
                         {
-                            int functionResult = 00;
+                            int functionResult = 0;
 
                             int result = StartService(item, serviceName, timeoutMilliseconds);
 
@@ -270,7 +270,7 @@ namespace GroupManagement
 
         private int StartService(string targetHost, string serviceName, int timeoutMilliseconds)
         {
-            int intResult = 000;
+            int intResult = 0;
             try
             {
                 using (ServiceController service = new ServiceController(serviceName, targetHost))
@@ -303,7 +303,7 @@ namespace GroupManagement
             // result 2 = already a member
             // result 0 = failed
 
-            int intResult = 000;
+            int intResult = 0;
             bool bResult = true;
             try
             {
@@ -361,7 +361,7 @@ namespace GroupManagement
             // result 2 = already a member
             // result 0 = failed
 
-            int intResult = 000;
+            int intResult = 0;
             bool bResult = true;
             bool bResult2 = true;
             try

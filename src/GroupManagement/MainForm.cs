@@ -449,7 +449,7 @@ namespace GroupManagement
 
                 foreach (SearchResult resEnt in mySearcher.FindAll())
                 {
-                    string computerName = (string)resEnt.GetDirectoryEntry().Name;
+                    string computerName = resEnt.GetDirectoryEntry().Name;
 
                     if (computerName.StartsWith("CN=", StringComparison.OrdinalIgnoreCase))
                         computerName = computerName.Remove(0, "CN=".Length);

@@ -363,7 +363,7 @@ namespace GroupManagement
 
             int intResult = 0;
             bool bResult = true;
-            bool bResult2 = true;
+            bool bUserFound = true;
             try
             {
                 using (PrincipalContext contextTarget = new PrincipalContext(ContextType.Machine, targetHost))
@@ -373,7 +373,7 @@ namespace GroupManagement
                 {
                     if (userAdd == null)
                     {
-                        bResult2 = false;
+                        bUserFound = false;
                         WriteLog("The user being added/removed cannot be found, please change user name and try again.");
                     }
 
@@ -385,7 +385,7 @@ namespace GroupManagement
                         WriteLog("The target group cannot be found, please change group name and try again.");
                     }
 
-                    if (bResult && bResult2)
+                    if (bResult && bUserFound)
                     {
                         if (!remove && groupTarget.Members.Contains(contextSource, IdentityType.SamAccountName, userAdd.SamAccountName))
                             intResult = 2;
